@@ -1,0 +1,17 @@
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+
+namespace AppceleratorLayoutPropertiesMapper.My
+{
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    [GeneratedCodeAttribute("MyTemplate", "11.0.0.0")]
+    class MyApplication : Microsoft.VisualBasic.ApplicationServices.ConsoleApplicationBase
+    {
+        [DebuggerNonUserCodeAttribute()]
+        public MyApplication()
+        {
+            
+        }
+    }
+}
