@@ -33,11 +33,10 @@ namespace AppceleratorLayoutPropertiesMapper
 
                 using (StreamReader sr = new StreamReader(fi, System.Text.Encoding.UTF8))
                 {
-                    // Splits on carriage return only, so each line after the first begins with a
-                    // line feed; Trim strips it before Distinct, so otherwise-equal lines
-                    // collapse. A trailing newline yields an empty entry that survives as one
-                    // blank line.
-                    old = sr.ReadToEnd().Split('\r').Select(s => s.Trim()).ToList();
+                    // Splits on Windows, Unix and old Mac line ends alike; Trim runs before
+                    // Distinct, so otherwise-equal lines collapse. A trailing newline yields an
+                    // empty entry that survives as one blank line.
+                    old = sr.ReadToEnd().Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None).Select(s => s.Trim()).ToList();
                 }
 
                 fi.Close();
