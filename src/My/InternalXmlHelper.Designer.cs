@@ -162,12 +162,10 @@ namespace AppceleratorLayoutPropertiesMapper.My
                         {
                             if (inScopePrefixes != null && inScopeNs != null)
                             {
-                                int i = 0;
-                                int loopTo = inScopePrefixes.Length - 1;
-                                for (int z = i; z <= loopTo; z++)
+                                for (int i = 0; i < inScopePrefixes.Length; i++)
                                 {
-                                    string prefix = inScopePrefixes[z];
-                                    var c = inScopeNs[z];
+                                    string prefix = inScopePrefixes[i];
+                                    var c = inScopeNs[i];
                                     if (alias.Equals(prefix))
                                     {
                                         if (ns == c)
